@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public enum ControlState
+{
+    WaitingForFirstTouch,
+    WaitingForSecondTouch,
+    MovingCharacter,
+    WaitingForMovement,
+    ZoomingCamera,
+    RotatingCamera,
+    WaitingForNoFingers,
+}

@@ -1,0 +1,56 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class Enemybulletscript : MonoBehaviour
+{
+	public int angle;
+
+	public virtual void Start() 
+	{
+		angle = enemyscript.angle;
+	}
+
+	public virtual void Update() 
+	{
+		if ((MainScript.pause == false)) {
+			float newZ = transform.position.z - 0.15f;
+			Vector3 position = transform.position;
+			position.z = newZ;
+			transform.position = position;
+			if ((MainScript.leftkey == true)) {
+				angle += 2;
+			}
+			if ((MainScript.rightkey == true)) {
+				angle -= 2;
+			}
+			if ((angle > 360)) {
+				angle = 0;
+			}
+			float newX = 1.5f * Mathf.Cos(angle * 3.14f / 180);
+			position = transform.position;
+			position.x = newX;
+			transform.position = position;
+			float newY = 1.5f * Mathf.Sin(angle * 3.14f / 180);
+			position = transform.position;
+			position.y = newY;
+			transform.position = position;
+			if ((transform.position.z < -10f)) {
+				active = false;
+				Destroy(gameObject);
+			}
+		}
+	}
+
+	public virtual void OnTriggerEnter(Collider other) 
+	{
+		if ((other.gameObject.name == "Player")) {
+			robotscript.hit = true;
+			robotscript.counter = 0;
+			MainScript.playerhealth -= 50;
+			if ((MainScript.playerhealth == 0)) {
+				robotscript.khatam = true;
+			}
+		}
+	}
+}
