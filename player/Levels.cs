@@ -91,8 +91,8 @@ public static class Levels
 		main.cube = new GameObject("Tunnel");
 		var background = new GameObject("Background").AddComponent<OffsetScript>();
 		background.mat = new[] { new Material(), new Material(), new Material(), new Material(), new Material(), new Material() };
-		main.cylinder = Engine.Prefab("Cylinder");
-		main.pipe = Engine.Prefab("Pipe");
+		main.cylinder = Prefab<cylinderscript>("Cylinder");
+		main.pipe = Prefab<cylinderscript>("Pipe");
 		main.pipe.transform.localScale.y = 120;
 		main.enemy = Collide(Prefab<enemyscript>("Enemy"), 0.5f);
 		main.enemy.tag = "enemytag";
@@ -101,7 +101,7 @@ public static class Levels
 		main.sphere.tag = "spheretag";
 		main.obstacle1 = Collide(Prefab<obstaclescript>("Obstacle1"), 0.5f, -1.5f);
 		main.obstacle2 = Collide(Prefab<obstacle2script>("Obstacle2"), 0.5f, -1.5f);
-		main.collectible = Collide(Engine.Prefab("Collectible"), 0.3f);
+		main.collectible = Collide(Prefab<collectiblescript>("Collectible"), 0.3f);
 		robot.explosion = Prefab<explosionscript>("Explosion");
 		robot.explosion.AddComponent<AudioSource>();
 		main.aTexture = new Texture2D(1, 1);

@@ -15,6 +15,7 @@ public abstract class Play
 		PlayerPrefs.path = Path.GetTempFileName();
 		optionsscript.soundoff = false;
 		optionsscript.mode = 0;
+		Time.time = 0;
 		Time.timeScale = 1;
 		Engine.quit = false;
 		Engine.Tilt(0);

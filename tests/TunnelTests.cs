@@ -30,7 +30,8 @@ public class TunnelTests : Play
 		Frames();
 		Assert.Equal((150, "Damage"), (MainScript.playerhealth, ((Animation)Find("Player").GetComponent(typeof(Animation))).playing));
 		MainScript.playerhealth = 50;
-		FramesUntil(() => robotscript.playing);
+		for (int i = 0; i < 1000 && !robotscript.playing; i++)
+			DodgeFrame();
 		Assert.Equal(0, MainScript.playerhealth);
 		FramesUntil(() => Find("Explosion(Clone)") != null, 100);
 		FramesUntil(() => Engine.level == "aftergamescene", 100);
@@ -64,4 +65,83 @@ public class TunnelTests : Play
 		Click("Main Menu");
 		Assert.Equal(("mainmenu", 1f), (Engine.level, Time.timeScale));
 	}
+
+	[Fact]
+	public void CoinsReachingTheRobotGiveBulletsAndTheGroupCountedOffBringsTheNext()
+	{
+		Start("sleepyscene", robot: true);
+		FramesUntil(() => Find("Collectible(Clone)") != null);
+		MainScript.collectibleangle = 270; // this group comes at the robot's side
+		FramesUntil(() => MainScript.coinswrap == 0);
+		Assert.Equal(5, MainScript.coins);
+		Assert.Contains("Bullets : 5", Texts);
+		FramesUntil(() => Find("Collectible(Clone)") != null, 300);
+	}
+
+	[Fact]
+	public void CoinsThatPassTheRobotGiveNothingAndStillBringTheNextGroup()
+	{
+		Start("sleepyscene", robot: true);
+		FramesUntil(() => Find("Collectible(Clone)") != null);
+		MainScript.collectibleangle = 90; // the far side
+		FramesUntil(() => MainScript.coinswrap == 0);
+		Assert.Equal(0, MainScript.coins);
+		FramesUntil(() => Find("Collectible(Clone)") != null, 300);
+	}
+
+	[Fact]
+	public void ThreeSpheresDestroyTheEnemyAndANewOneComes800FramesLater()
+	{
+		Start("sleepyscene", robot: true);
+		Script<MainScript>("GameController").enemycounter = 799; // the enemy comes at once
+		MainScript.coins = 3; // three coins collected
+		Frames();
+		foreach (int health in new[] { 100, 50, 0 })
+		{
+			FramesUntil(() => enemyscript.angle == 124); // a sphere fired now meets the enemy on the robot's side
+			Press("up");
+			FramesUntil(() => MainScript.enemyhealth == health, 100);
+		}
+		Assert.Equal(0, MainScript.coins);
+		Assert.Null(Find("Enemy(Clone)"));
+		int frames = 0;
+		for (; frames < 900 && Find("Enemy(Clone)") == null; frames++)
+			DodgeFrame();
+		Assert.Equal(800, frames);
+	}
+
+	[Fact]
+	public void SegmentsPassingTheRobotLayNewOnesAfterTheLastAndObstacles()
+	{
+		Start("sleepyscene", robot: true);
+		var first = Find("Cylinder(Clone)");
+		FramesUntil(() => !first, 200);
+		Frames();
+		var segments = Engine.objects.Where(o => o.name == "Cylinder(Clone)" || o.name == "Pipe(Clone)").Select(o => o.transform.position.z).ToList();
+		Assert.Equal((15, segments.Max()), (segments.Count, segments.Last()));
+		FramesUntil(() => Find("Obstacle1(Clone)") != null && Find("Obstacle2(Clone)") != null, 1000);
+	}
+
+	string turning;
+
+	// One frame, turning the tunnel away from an obstacle about to reach the robot, as a player would.
+	void DodgeFrame()
+	{
+		var near = Engine.objects.Where(o => o.name.StartsWith("Obstacle") && o.transform.position.z < 1.5f && o.transform.position.z > -6)
+			.OrderBy(o => o.transform.position.z).FirstOrDefault(o => System.Math.Abs(Side(o)) < 50);
+		// left turns Obstacle1 toward smaller angles and Obstacle2 toward larger ones
+		string key = near == null ? null : (Side(near) <= 0) == (near.name == "Obstacle1(Clone)") ? "left" : "right";
+		if (key != turning)
+		{
+			if (turning != null)
+				Engine.Release(turning);
+			if (key != null)
+				Engine.Press(key);
+			turning = key;
+		}
+		Frames();
+	}
+
+	// How far the obstacle's collider is turned from the robot's side, in degrees.
+	static float Side(GameObject obstacle) => (obstacle.transform.rotation.eulerAngles.z % 360 + 540) % 360 - 180;
 }
