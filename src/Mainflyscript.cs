@@ -166,7 +166,7 @@ public class Mainflyscript : MonoBehaviour {
    shockposition.x=(Random.value*-40);
    shockposition.y=(Random.value*23+125);
    if(i==2)
-    holderArrayr3[i]=(GameObject)Instantiate(shock1,shockposition,Quaternion.Euler(0,0,0));
+    holderArrayr3[i]=(GameObject)Instantiate(shock2,shockposition,Quaternion.Euler(0,0,0));
    else
     holderArrayr3[i]=(GameObject)Instantiate(shock1,shockposition,Quaternion.Euler(0,0,0));
    i++;

@@ -1,7 +1,7 @@
 /*
  * Animates the background by writing offset into the "_QOffset" property of six materials on each
- * frame while MainScript.pause is false. Offset x bounces between -10 and 10; mat needs at least
- * six entries.
+ * frame while MainScript.pause is false. Offset x and y bounce between -10 and 10; mat needs at
+ * least six entries.
  */
 using UnityEngine;
 
@@ -27,6 +27,7 @@ public class OffsetScript : MonoBehaviour {
   if(!MainScript.pause)
   {
    offset.x=offset.x+direction; //incrementing the offsets, variable because of speed factor in different levels
+   offset.y=offset.y+direction2;
    // Starting at 0 and stepping 0.1, x reaches 10 after about 100 frames and then reverses at 0.2
    // per frame.
    if(offset.x >= 10)

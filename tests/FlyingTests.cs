@@ -85,4 +85,13 @@ public class FlyingTests : Play
 		Click("Main Menu");
 		Assert.Equal(("mainmenu", 1f), (Engine.level, Time.timeScale));
 	}
+
+	[Fact]
+	public void EachBandHoldsOneSlowObstacleOnEachSide()
+	{
+		Start("sleepyscene");
+		var main = Script<Mainflyscript>("GameController");
+		foreach (var band in new[] { main.holderArrayl1, main.holderArrayr1, main.holderArrayl2, main.holderArrayr2, main.holderArrayl3, main.holderArrayr3 })
+			Assert.Single(band, shock => shock.name == "ShockStone(Clone)");
+	}
 }

@@ -16,6 +16,19 @@ public class TunnelTests : Play
 	}
 
 	[Fact]
+	public void TheBackgroundOffsetMovesDiagonallyAndBouncesInBoth()
+	{
+		Start("sleepyscene", robot: true);
+		var background = Script<OffsetScript>("Background");
+		Frames(19);
+		var offset = background.mat[5].GetVector("_QOffset");
+		Assert.Equal(2f, offset.x, 3);
+		Assert.Equal(2f, offset.y, 3);
+		Frames(100);
+		Assert.Equal((-0.2f, -0.2f), (background.direction, background.direction2));
+	}
+
+	[Fact]
 	public void TheEnemyComesAfter800FramesAndItsBulletsBringTheRobotDown()
 	{
 		Start("sleepyscene", robot: true);
