@@ -169,6 +169,7 @@ public class MainScript : MonoBehaviour {
 			collectibleangle=(int)(Random.value*360);
 			coincounter=5;
 			coinswrap=5;
+			collectibleposition.z=15;
 		}
 		
 		if(coincounter>0)

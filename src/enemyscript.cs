@@ -41,7 +41,7 @@ public class enemyscript : MonoBehaviour {
 		if(Time.time > (createtime + firetime))
 		{
 			createtime = Time.time;
-			Instantiate(enemybullet,enemyposition,transform.rotation);
+			Instantiate(enemybullet,transform.position,transform.rotation);
 		}
 	}
 	}

@@ -36,7 +36,10 @@ public class TunnelTests : Play
 		Assert.Null(Find("Enemy(Clone)"));
 		Frames();
 		var enemy = Find("Enemy(Clone)").transform;
-		Frames(100);
+		Frames();
+		var bullet = Find("EnemyBullet(Clone)").transform; // fired at the enemy
+		Assert.Equal((enemy.position.x, enemy.position.y), (bullet.position.x, bullet.position.y));
+		Frames(99);
 		Assert.Equal(1.5f, (float)System.Math.Sqrt(enemy.position.x * enemy.position.x + enemy.position.y * enemy.position.y), 3);
 		Assert.Equal(3, Engine.objects.Count(o => o.name == "EnemyBullet(Clone)"));
 		FramesUntil(() => MainScript.playerhealth < 200);
@@ -89,6 +92,7 @@ public class TunnelTests : Play
 		Assert.Equal(5, MainScript.coins);
 		Assert.Contains("Bullets : 5", Texts);
 		FramesUntil(() => Find("Collectible(Clone)") != null, 300);
+		Assert.Equal(15f, Find("Collectible(Clone)").transform.position.z); // where the first group began
 	}
 
 	[Fact]
