@@ -121,8 +121,7 @@ public class Aftermainscript : MonoBehaviour
 
 	public virtual void Update() 
 	{
-		bool trueValue = true;
-		if ((optionsscript.soundoff == trueValue)) {
+		if ((optionsscript.soundoff == true)) {
 			this.audio.Stop();
 		}
 		else if ((!this.audio.isPlaying)) {
@@ -132,11 +131,10 @@ public class Aftermainscript : MonoBehaviour
 
 	public virtual void OnGUI() 
 	{
-		bool trueValue = true;
 		GUI.skin = myguiskin;
 		GUI.skin.button.fontSize = (Screen.width / 40);
 		GUI.skin.label.fontSize = (Screen.width / 36);
-		if ((firsttime == trueValue)) {
+		if ((firsttime == true)) {
 			GUI.Label(new Rect(((float)((Screen.width / 2) - (Screen.width / 20))), ((float)((Screen.height / 10))), ((float)((Screen.width / 2))), ((float)((Screen.height / 10)))), RuntimeServices.op_Addition("Your Score     ", Mainflyscript.score));
 			if (GUI.Button(new Rect(((float)(((Screen.width * 3) / 4) + (Screen.width / 15))), ((float)((Screen.height / 2))), ((float)((Screen.width / 7))), ((float)((Screen.height / 6)))), "Continue")) {
 				keypressed = true;
@@ -147,7 +145,7 @@ public class Aftermainscript : MonoBehaviour
 			else if ((i == 0)) {
 				textFieldString = GUI.TextField(new Rect(((float)((Screen.width / 4))), ((float)((Screen.height / 2))), ((float)((Screen.width / 2))), ((float)((Screen.height / 6)))), textFieldString);
 				textFieldString1 = textFieldString;
-				if ((keypressed == trueValue)) {
+				if ((keypressed == true)) {
 					if ((!textFieldString1.Equals(textFieldStringcopy) && !textFieldString1.Equals(empty))) {
 						firsttime = false;
 						aftergameglobalscript.playerName = textFieldString1;
@@ -161,7 +159,7 @@ public class Aftermainscript : MonoBehaviour
 			else if ((i == 1)) {
 				textFieldString = GUI.TextField(new Rect(((float)((Screen.width / 4))), ((float)((Screen.height / 2))), ((float)((Screen.width / 2))), ((float)((Screen.height / 6)))), textFieldString);
 				textFieldString2 = textFieldString;
-				if ((keypressed == trueValue)) {
+				if ((keypressed == true)) {
 					if ((!textFieldString2.Equals(textFieldStringcopy) && !textFieldString2.Equals(empty))) {
 						firsttime = false;
 						aftergameglobalscript.playerName = textFieldString2;
@@ -175,7 +173,7 @@ public class Aftermainscript : MonoBehaviour
 			else if ((i == 2)) {
 				textFieldString = GUI.TextField(new Rect(((float)((Screen.width / 4))), ((float)((Screen.height / 2))), ((float)((Screen.width / 2))), ((float)((Screen.height / 6)))), textFieldString);
 				textFieldString3 = textFieldString;
-				if ((keypressed == trueValue)) {
+				if ((keypressed == true)) {
 					if ((!textFieldString3.Equals(textFieldStringcopy) && !textFieldString3.Equals(empty))) {
 						firsttime = false;
 						aftergameglobalscript.playerName = textFieldString3;
@@ -189,7 +187,7 @@ public class Aftermainscript : MonoBehaviour
 			else if ((i == 3)) {
 				textFieldString = GUI.TextField(new Rect(((float)((Screen.width / 4))), ((float)((Screen.height / 2))), ((float)((Screen.width / 2))), ((float)((Screen.height / 6)))), textFieldString);
 				textFieldString4 = textFieldString;
-				if ((keypressed == trueValue)) {
+				if ((keypressed == true)) {
 					if ((!textFieldString4.Equals(textFieldStringcopy) && !textFieldString4.Equals(empty))) {
 						firsttime = false;
 						aftergameglobalscript.playerName = textFieldString4;
@@ -203,7 +201,7 @@ public class Aftermainscript : MonoBehaviour
 			else if ((i == 4)) {
 				textFieldString = GUI.TextField(new Rect(((float)((Screen.width / 4))), ((float)((Screen.height / 2))), ((float)((Screen.width / 2))), ((float)((Screen.height / 6)))), textFieldString);
 				textFieldString5 = textFieldString;
-				if ((keypressed == trueValue)) {
+				if ((keypressed == true)) {
 					if ((!textFieldString5.Equals(textFieldStringcopy) && !textFieldString5.Equals(empty))) {
 						firsttime = false;
 						aftergameglobalscript.playerName = textFieldString5;

@@ -14,9 +14,8 @@ public class Enemybulletscript : MonoBehaviour
 	public virtual void Update() 
 	{
 		if ((MainScript.pause == false)) {
-			float newZ = transform.position.z - 0.15f;
 			Vector3 position = transform.position;
-			position.z = newZ;
+			position.z = transform.position.z - 0.15f;
 			transform.position = position;
 			if ((MainScript.leftkey == true)) {
 				angle += 2;
@@ -27,13 +26,11 @@ public class Enemybulletscript : MonoBehaviour
 			if ((angle > 360)) {
 				angle = 0;
 			}
-			float newX = 1.5f * Mathf.Cos(angle * 3.14f / 180);
 			position = transform.position;
-			position.x = newX;
+			position.x = 1.5f * Mathf.Cos(angle * 3.14f / 180);
 			transform.position = position;
-			float newY = 1.5f * Mathf.Sin(angle * 3.14f / 180);
 			position = transform.position;
-			position.y = newY;
+			position.y = 1.5f * Mathf.Sin(angle * 3.14f / 180);
 			transform.position = position;
 			if ((transform.position.z < -10f)) {
 				active = false;

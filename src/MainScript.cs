@@ -117,8 +117,7 @@ public class MainScript : MonoBehaviour {
 	{
 
 
-		bool b=true;
-		if(optionsscript.soundoff==b)
+		if(optionsscript.soundoff==true)
 			audio.Stop();
 		else if(audio.isPlaying!=true)
 			audio.Play();
@@ -186,7 +185,7 @@ public class MainScript : MonoBehaviour {
 		
 		enemycounter++;}
 			
-		if(enemycounter%800==0 && createenemy==b)
+		if(enemycounter%800==0 && createenemy==true)
 		{	
 			createenemy=false;
 			Instantiate(enemy,enemyposition,Quaternion.Euler(0,90,0));
@@ -276,7 +275,7 @@ public class MainScript : MonoBehaviour {
 					}
 					else
 					{
-						if(hero.audio.isPlaying==b)
+						if(hero.audio.isPlaying==true)
 							hero.audio.Stop();
 					}
 				}
@@ -316,7 +315,7 @@ public class MainScript : MonoBehaviour {
 							}
 							else
 							{
-								if(hero.audio.isPlaying==b)
+								if(hero.audio.isPlaying==true)
 								
 									hero.audio.Stop();
 							}
@@ -376,7 +375,7 @@ public class MainScript : MonoBehaviour {
 			}
 			else
 			{
-				if(hero.audio.isPlaying==b)
+				if(hero.audio.isPlaying==true)
 					hero.audio.Stop();
 				
 			}
@@ -429,8 +428,7 @@ public class MainScript : MonoBehaviour {
 
 	void OnApplicationPause(bool pauseStatus)
 	{
-		bool b=true;
-		if(pauseStatus==b)
+		if(pauseStatus==true)
 		{
 			pause=true;
 			Time.timeScale=0;

@@ -325,10 +325,7 @@ public class Mainflyscript : MonoBehaviour {
      // The check comes before the step, so the bird can end up to 0.5 past ±40 before it stops.
      if(bird.transform.position.x > -40)
      {
-      float newX = bird.transform.position.x - 0.5f; //increment or decrement by 0.5f in relation to left or right
-      Vector3 aVector = bird.transform.position;
-      aVector = new Vector3(newX, aVector.y, aVector.z);
-      bird.transform.position = aVector;
+      bird.transform.position = new Vector3(bird.transform.position.x - 0.5f, bird.transform.position.y, bird.transform.position.z); //increment or decrement by 0.5f in relation to left or right
      }
      // Tilt builds up 1 degree per frame to at most 20 while held.
      if(anglecounter < 20) //rotationcounter shall be less than 20 in order not to get past 20 degree rotation
@@ -341,10 +338,7 @@ public class Mainflyscript : MonoBehaviour {
     {
      if(bird.transform.position.x < 40)
      {
-      float newX = bird.transform.position.x + 0.5f;
-      Vector3 aVector = bird.transform.position;
-      aVector = new Vector3(newX, aVector.y, aVector.z);
-      bird.transform.position = aVector;
+      bird.transform.position = new Vector3(bird.transform.position.x + 0.5f, bird.transform.position.y, bird.transform.position.z);
      }
      if(anglecounter1 < 20)
      {

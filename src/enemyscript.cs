@@ -26,8 +26,7 @@ public class enemyscript : MonoBehaviour {
 	void Update () {
 	if(!MainScript.pause)
 	{
-		int x = 10;
-		transform.position = new Vector3(transform.position.x, transform.position.y, x);
+		transform.position = new Vector3(transform.position.x, transform.position.y, 10);
 		enemyposition.z = transform.position.z;
 		timecounter++;
 		angle = angle + 2;

@@ -4,8 +4,7 @@ public class explosionscript : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		bool playsound = true;
-		if(optionsscript.soundoff == playsound)
+		if(optionsscript.soundoff == true)
 		{
 			audio.Stop();
 		}

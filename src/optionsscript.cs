@@ -22,11 +22,10 @@ public class optionsscript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		bool playsound = true;
 		if(Input.GetKeyDown("escape"))
 			Application.LoadLevel("mainmenu");
 		
-		if(soundoff == playsound)
+		if(soundoff == true)
 		{
 			audio.Stop();
 		}

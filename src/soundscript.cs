@@ -9,8 +9,7 @@ public class soundscript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool playsound = true;
-		if(optionsscript.soundoff == playsound)
+		if(optionsscript.soundoff == true)
 		{
 			audio.Stop();
 		}
