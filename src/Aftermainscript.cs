@@ -77,7 +77,7 @@ public class Aftermainscript : MonoBehaviour
 		keypressed = false;
 		i = -1;
 		robotscript.playing = false;
-		if ((score1 < Mainflyscript.score)) {
+		if (score1 < Mainflyscript.score) {
 			score5 = score4;
 			score4 = score3;
 			score3 = score2;
@@ -89,7 +89,7 @@ public class Aftermainscript : MonoBehaviour
 			score1 = Mainflyscript.score;
 			i = 0;
 		}
-		else if ((score2 < Mainflyscript.score)) {
+		else if (score2 < Mainflyscript.score) {
 			score5 = score4;
 			score4 = score3;
 			score3 = score2;
@@ -99,7 +99,7 @@ public class Aftermainscript : MonoBehaviour
 			score2 = Mainflyscript.score;
 			i = 1;
 		}
-		else if ((score3 < Mainflyscript.score)) {
+		else if (score3 < Mainflyscript.score) {
 			score5 = score4;
 			score4 = score3;
 			textFieldString5 = textFieldString4;
@@ -107,13 +107,13 @@ public class Aftermainscript : MonoBehaviour
 			score3 = Mainflyscript.score;
 			i = 2;
 		}
-		else if ((score4 < Mainflyscript.score)) {
+		else if (score4 < Mainflyscript.score) {
 			score5 = score4;
 			textFieldString5 = textFieldString4;
 			score4 = Mainflyscript.score;
 			i = 3;
 		}
-		else if ((score5 < Mainflyscript.score)) {
+		else if (score5 < Mainflyscript.score) {
 			score5 = Mainflyscript.score;
 			i = 4;
 		}
@@ -121,10 +121,10 @@ public class Aftermainscript : MonoBehaviour
 
 	public virtual void Update() 
 	{
-		if ((optionsscript.soundoff == true)) {
+		if (optionsscript.soundoff == true) {
 			this.audio.Stop();
 		}
-		else if ((!this.audio.isPlaying)) {
+		else if (!this.audio.isPlaying) {
 			this.audio.Play();
 		}
 	}
@@ -134,19 +134,19 @@ public class Aftermainscript : MonoBehaviour
 		GUI.skin = myguiskin;
 		GUI.skin.button.fontSize = (Screen.width / 40);
 		GUI.skin.label.fontSize = (Screen.width / 36);
-		if ((firsttime == true)) {
-			GUI.Label(new Rect(((float)((Screen.width / 2) - (Screen.width / 20))), ((float)((Screen.height / 10))), ((float)((Screen.width / 2))), ((float)((Screen.height / 10)))), RuntimeServices.op_Addition("Your Score     ", Mainflyscript.score));
-			if (GUI.Button(new Rect(((float)(((Screen.width * 3) / 4) + (Screen.width / 15))), ((float)((Screen.height / 2))), ((float)((Screen.width / 7))), ((float)((Screen.height / 6)))), "Continue")) {
+		if (firsttime == true) {
+			GUI.Label(new Rect((Screen.width / 2) - (Screen.width / 20), Screen.height / 10, Screen.width / 2, Screen.height / 10), RuntimeServices.op_Addition("Your Score     ", Mainflyscript.score));
+			if (GUI.Button(new Rect(((Screen.width * 3) / 4) + (Screen.width / 15), Screen.height / 2, Screen.width / 7, Screen.height / 6), "Continue")) {
 				keypressed = true;
 			}
-			if ((i == -1)) {
+			if (i == -1) {
 				firsttime = false;
 			}
-			else if ((i == 0)) {
-				textFieldString = GUI.TextField(new Rect(((float)((Screen.width / 4))), ((float)((Screen.height / 2))), ((float)((Screen.width / 2))), ((float)((Screen.height / 6)))), textFieldString);
+			else if (i == 0) {
+				textFieldString = GUI.TextField(new Rect(Screen.width / 4, Screen.height / 2, Screen.width / 2, Screen.height / 6), textFieldString);
 				textFieldString1 = textFieldString;
-				if ((keypressed == true)) {
-					if ((!textFieldString1.Equals(textFieldStringcopy) && !textFieldString1.Equals(empty))) {
+				if (keypressed == true) {
+					if (!textFieldString1.Equals(textFieldStringcopy) && !textFieldString1.Equals(empty)) {
 						firsttime = false;
 						aftergameglobalscript.playerName = textFieldString1;
 						aftergameglobalscript.totalScore = Mainflyscript.score;
@@ -156,11 +156,11 @@ public class Aftermainscript : MonoBehaviour
 					}
 				}
 			}
-			else if ((i == 1)) {
-				textFieldString = GUI.TextField(new Rect(((float)((Screen.width / 4))), ((float)((Screen.height / 2))), ((float)((Screen.width / 2))), ((float)((Screen.height / 6)))), textFieldString);
+			else if (i == 1) {
+				textFieldString = GUI.TextField(new Rect(Screen.width / 4, Screen.height / 2, Screen.width / 2, Screen.height / 6), textFieldString);
 				textFieldString2 = textFieldString;
-				if ((keypressed == true)) {
-					if ((!textFieldString2.Equals(textFieldStringcopy) && !textFieldString2.Equals(empty))) {
+				if (keypressed == true) {
+					if (!textFieldString2.Equals(textFieldStringcopy) && !textFieldString2.Equals(empty)) {
 						firsttime = false;
 						aftergameglobalscript.playerName = textFieldString2;
 						aftergameglobalscript.totalScore = Mainflyscript.score;
@@ -170,11 +170,11 @@ public class Aftermainscript : MonoBehaviour
 					}
 				}
 			}
-			else if ((i == 2)) {
-				textFieldString = GUI.TextField(new Rect(((float)((Screen.width / 4))), ((float)((Screen.height / 2))), ((float)((Screen.width / 2))), ((float)((Screen.height / 6)))), textFieldString);
+			else if (i == 2) {
+				textFieldString = GUI.TextField(new Rect(Screen.width / 4, Screen.height / 2, Screen.width / 2, Screen.height / 6), textFieldString);
 				textFieldString3 = textFieldString;
-				if ((keypressed == true)) {
-					if ((!textFieldString3.Equals(textFieldStringcopy) && !textFieldString3.Equals(empty))) {
+				if (keypressed == true) {
+					if (!textFieldString3.Equals(textFieldStringcopy) && !textFieldString3.Equals(empty)) {
 						firsttime = false;
 						aftergameglobalscript.playerName = textFieldString3;
 						aftergameglobalscript.totalScore = Mainflyscript.score;
@@ -184,11 +184,11 @@ public class Aftermainscript : MonoBehaviour
 					}
 				}
 			}
-			else if ((i == 3)) {
-				textFieldString = GUI.TextField(new Rect(((float)((Screen.width / 4))), ((float)((Screen.height / 2))), ((float)((Screen.width / 2))), ((float)((Screen.height / 6)))), textFieldString);
+			else if (i == 3) {
+				textFieldString = GUI.TextField(new Rect(Screen.width / 4, Screen.height / 2, Screen.width / 2, Screen.height / 6), textFieldString);
 				textFieldString4 = textFieldString;
-				if ((keypressed == true)) {
-					if ((!textFieldString4.Equals(textFieldStringcopy) && !textFieldString4.Equals(empty))) {
+				if (keypressed == true) {
+					if (!textFieldString4.Equals(textFieldStringcopy) && !textFieldString4.Equals(empty)) {
 						firsttime = false;
 						aftergameglobalscript.playerName = textFieldString4;
 						aftergameglobalscript.totalScore = Mainflyscript.score;
@@ -198,11 +198,11 @@ public class Aftermainscript : MonoBehaviour
 					}
 				}
 			}
-			else if ((i == 4)) {
-				textFieldString = GUI.TextField(new Rect(((float)((Screen.width / 4))), ((float)((Screen.height / 2))), ((float)((Screen.width / 2))), ((float)((Screen.height / 6)))), textFieldString);
+			else if (i == 4) {
+				textFieldString = GUI.TextField(new Rect(Screen.width / 4, Screen.height / 2, Screen.width / 2, Screen.height / 6), textFieldString);
 				textFieldString5 = textFieldString;
-				if ((keypressed == true)) {
-					if ((!textFieldString5.Equals(textFieldStringcopy) && !textFieldString5.Equals(empty))) {
+				if (keypressed == true) {
+					if (!textFieldString5.Equals(textFieldStringcopy) && !textFieldString5.Equals(empty)) {
 						firsttime = false;
 						aftergameglobalscript.playerName = textFieldString5;
 						aftergameglobalscript.totalScore = Mainflyscript.score;
@@ -214,16 +214,16 @@ public class Aftermainscript : MonoBehaviour
 			}
 		}
 		else {
-			GUI.Label(new Rect(((float)((Screen.width / 2) - (Screen.width / 20))), ((float)((Screen.height / 10))), ((float)((Screen.width / 2))), ((float)((Screen.height / 10)))), RuntimeServices.op_Addition("Your Score     ", Mainflyscript.score));
-			if (GUI.Button(new Rect(((float)((Screen.width / 2) - (Screen.width / 15))), ((float)((Screen.height / 2) - (Screen.height / 5))), ((float)((Screen.width / 5))), ((float)((Screen.height / 10)))), "Restart Game")) {
+			GUI.Label(new Rect((Screen.width / 2) - (Screen.width / 20), Screen.height / 10, Screen.width / 2, Screen.height / 10), RuntimeServices.op_Addition("Your Score     ", Mainflyscript.score));
+			if (GUI.Button(new Rect((Screen.width / 2) - (Screen.width / 15), (Screen.height / 2) - (Screen.height / 5), Screen.width / 5, Screen.height / 10), "Restart Game")) {
 				saveUserPrefs();
 				Application.LoadLevel("sleepyscene");
 			}
-			if (GUI.Button(new Rect(((float)((Screen.width / 2) - (Screen.width / 15))), ((float)((Screen.height / 2))), ((float)((Screen.width / 5))), ((float)((Screen.height / 10)))), "Main Menu")) {
+			if (GUI.Button(new Rect((Screen.width / 2) - (Screen.width / 15), Screen.height / 2, Screen.width / 5, Screen.height / 10), "Main Menu")) {
 				saveUserPrefs();
 				Application.LoadLevel("mainmenu");
 			}
-			if (GUI.Button(new Rect(((float)((Screen.width / 2) - (Screen.width / 15))), ((float)((Screen.height / 2) + (Screen.height / 5))), ((float)((Screen.width / 5))), ((float)((Screen.height / 10)))), "Quit")) {
+			if (GUI.Button(new Rect((Screen.width / 2) - (Screen.width / 15), (Screen.height / 2) + (Screen.height / 5), Screen.width / 5, Screen.height / 10), "Quit")) {
 				saveUserPrefs();
 				Application.Quit();
 			}

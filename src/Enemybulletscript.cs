@@ -13,17 +13,17 @@ public class Enemybulletscript : MonoBehaviour
 
 	public virtual void Update() 
 	{
-		if ((MainScript.pause == false)) {
+		if (MainScript.pause == false) {
 			Vector3 position = transform.position;
 			position.z = transform.position.z - 0.15f;
 			transform.position = position;
-			if ((MainScript.leftkey == true)) {
+			if (MainScript.leftkey == true) {
 				angle += 2;
 			}
-			if ((MainScript.rightkey == true)) {
+			if (MainScript.rightkey == true) {
 				angle -= 2;
 			}
-			if ((angle > 360)) {
+			if (angle > 360) {
 				angle = 0;
 			}
 			position = transform.position;
@@ -32,7 +32,7 @@ public class Enemybulletscript : MonoBehaviour
 			position = transform.position;
 			position.y = 1.5f * Mathf.Sin(angle * 3.14f / 180);
 			transform.position = position;
-			if ((transform.position.z < -10f)) {
+			if (transform.position.z < -10f) {
 				active = false;
 				Destroy(gameObject);
 			}
@@ -41,11 +41,11 @@ public class Enemybulletscript : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other) 
 	{
-		if ((other.gameObject.name == "Player")) {
+		if (other.gameObject.name == "Player") {
 			robotscript.hit = true;
 			robotscript.counter = 0;
 			MainScript.playerhealth -= 50;
-			if ((MainScript.playerhealth == 0)) {
+			if (MainScript.playerhealth == 0) {
 				robotscript.khatam = true;
 			}
 		}

@@ -62,56 +62,56 @@ public class HighScoreObject : MonoBehaviour
 		GUI.skin = myguiskin;
 		GUI.skin.button.fontSize = (Screen.width / 40);
 		GUI.skin.label.fontSize = (Screen.width / 36);
-		GUI.Label(new Rect(((float)((Screen.width / 2) - (Screen.width / 30))), ((float)((Screen.height / 20))), ((float)((Screen.width / 5))), ((float)((Screen.height / 10)))), "High Scores");
-		if ((score1 > 0)) {
-			GUI.Label(new Rect(((float)((Screen.width / 3))), ((float)((Screen.height / 4))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "1.");
-			GUI.Label(new Rect(((float)((Screen.width / 3) + (Screen.width / 30))), ((float)((Screen.height / 4))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), RuntimeServices.op_Addition("", textFieldString1));
-			GUI.Label(new Rect(((float)((Screen.width / 3) + ((Screen.width / 10) * 3))), ((float)((Screen.height / 4))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), RuntimeServices.op_Addition("", score1));
+		GUI.Label(new Rect((Screen.width / 2) - (Screen.width / 30), Screen.height / 20, Screen.width / 5, Screen.height / 10), "High Scores");
+		if (score1 > 0) {
+			GUI.Label(new Rect(Screen.width / 3, Screen.height / 4, Screen.width / 5, Screen.height / 8), "1.");
+			GUI.Label(new Rect((Screen.width / 3) + (Screen.width / 30), Screen.height / 4, Screen.width / 5, Screen.height / 8), RuntimeServices.op_Addition("", textFieldString1));
+			GUI.Label(new Rect((Screen.width / 3) + ((Screen.width / 10) * 3), Screen.height / 4, Screen.width / 5, Screen.height / 8), RuntimeServices.op_Addition("", score1));
 		}
 		else {
-			GUI.Label(new Rect(((float)((Screen.width / 3))), ((float)((Screen.height / 4))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "1.");
-			GUI.Label(new Rect(((float)((Screen.width / 3) + (Screen.width / 30))), ((float)((Screen.height / 4))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "---");
-			GUI.Label(new Rect(((float)((Screen.width / 3) + ((Screen.width / 10) * 3))), ((float)((Screen.height / 4))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "---");
+			GUI.Label(new Rect(Screen.width / 3, Screen.height / 4, Screen.width / 5, Screen.height / 8), "1.");
+			GUI.Label(new Rect((Screen.width / 3) + (Screen.width / 30), Screen.height / 4, Screen.width / 5, Screen.height / 8), "---");
+			GUI.Label(new Rect((Screen.width / 3) + ((Screen.width / 10) * 3), Screen.height / 4, Screen.width / 5, Screen.height / 8), "---");
 		}
-		if ((score2 > 0)) {
-			GUI.Label(new Rect(((float)((Screen.width / 3))), ((float)((Screen.height / 4) + (Screen.height / 8))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "2.");
-			GUI.Label(new Rect(((float)((Screen.width / 3) + (Screen.width / 30))), ((float)((Screen.height / 4) + (Screen.height / 8))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), RuntimeServices.op_Addition("", textFieldString2));
-			GUI.Label(new Rect(((float)((Screen.width / 3) + ((Screen.width / 10) * 3))), ((float)((Screen.height / 4) + (Screen.height / 8))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), RuntimeServices.op_Addition("", score2));
-		}
-		else {
-			GUI.Label(new Rect(((float)((Screen.width / 3))), ((float)((Screen.height / 4) + (Screen.height / 8))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "2.");
-			GUI.Label(new Rect(((float)((Screen.width / 3) + (Screen.width / 30))), ((float)((Screen.height / 4) + (Screen.height / 8))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "---");
-			GUI.Label(new Rect(((float)((Screen.width / 3) + ((Screen.width / 10) * 3))), ((float)((Screen.height / 4) + (Screen.height / 8))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "---");
-		}
-		if ((score3 > 0)) {
-			GUI.Label(new Rect(((float)((Screen.width / 3))), ((float)((Screen.height / 4) + ((Screen.height / 8) * 2))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "3.");
-			GUI.Label(new Rect(((float)((Screen.width / 3) + (Screen.width / 30))), ((float)((Screen.height / 4) + ((Screen.height / 8) * 2))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), RuntimeServices.op_Addition("", textFieldString3));
-			GUI.Label(new Rect(((float)((Screen.width / 3) + ((Screen.width / 10) * 3))), ((float)((Screen.height / 4) + ((Screen.height / 8) * 2))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), RuntimeServices.op_Addition("", score3));
+		if (score2 > 0) {
+			GUI.Label(new Rect(Screen.width / 3, (Screen.height / 4) + (Screen.height / 8), Screen.width / 5, Screen.height / 8), "2.");
+			GUI.Label(new Rect((Screen.width / 3) + (Screen.width / 30), (Screen.height / 4) + (Screen.height / 8), Screen.width / 5, Screen.height / 8), RuntimeServices.op_Addition("", textFieldString2));
+			GUI.Label(new Rect((Screen.width / 3) + ((Screen.width / 10) * 3), (Screen.height / 4) + (Screen.height / 8), Screen.width / 5, Screen.height / 8), RuntimeServices.op_Addition("", score2));
 		}
 		else {
-			GUI.Label(new Rect(((float)((Screen.width / 3))), ((float)((Screen.height / 4) + ((Screen.height / 8) * 2))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "3.");
-			GUI.Label(new Rect(((float)((Screen.width / 3) + (Screen.width / 30))), ((float)((Screen.height / 4) + ((Screen.height / 8) * 2))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "---");
-			GUI.Label(new Rect(((float)((Screen.width / 3) + ((Screen.width / 10) * 3))), ((float)((Screen.height / 4) + ((Screen.height / 8) * 2))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "---");
+			GUI.Label(new Rect(Screen.width / 3, (Screen.height / 4) + (Screen.height / 8), Screen.width / 5, Screen.height / 8), "2.");
+			GUI.Label(new Rect((Screen.width / 3) + (Screen.width / 30), (Screen.height / 4) + (Screen.height / 8), Screen.width / 5, Screen.height / 8), "---");
+			GUI.Label(new Rect((Screen.width / 3) + ((Screen.width / 10) * 3), (Screen.height / 4) + (Screen.height / 8), Screen.width / 5, Screen.height / 8), "---");
 		}
-		if ((score4 > 0)) {
-			GUI.Label(new Rect(((float)((Screen.width / 3))), ((float)((Screen.height / 4) + ((Screen.height / 8) * 3))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "4.");
-			GUI.Label(new Rect(((float)((Screen.width / 3) + (Screen.width / 30))), ((float)((Screen.height / 4) + ((Screen.height / 8) * 3))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), RuntimeServices.op_Addition("", textFieldString4));
-			GUI.Label(new Rect(((float)((Screen.width / 3) + ((Screen.width / 10) * 3))), ((float)((Screen.height / 4) + ((Screen.height / 8) * 3))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), RuntimeServices.op_Addition("", score4));
-		}
-		else {
-			GUI.Label(new Rect(((float)((Screen.width / 3))), ((float)((Screen.height / 4) + ((Screen.height / 8) * 3))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "4.");
-			GUI.Label(new Rect(((float)((Screen.width / 3) + (Screen.width / 30))), ((float)((Screen.height / 4) + ((Screen.height / 8) * 3))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "---");
-			GUI.Label(new Rect(((float)((Screen.width / 3) + ((Screen.width / 10) * 3))), ((float)((Screen.height / 4) + ((Screen.height / 8) * 3))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "---");
-		}
-		if ((score5 > 0)) {
-			GUI.Label(new Rect(((float)((Screen.width / 3))), ((float)((Screen.height / 4) + ((Screen.height / 8) * 4))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "5.");
-			GUI.Label(new Rect(((float)((Screen.width / 3) + (Screen.width / 30))), ((float)((Screen.height / 4) + ((Screen.height / 8) * 4))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), RuntimeServices.op_Addition("", textFieldString5));
-			GUI.Label(new Rect(((float)((Screen.width / 3) + ((Screen.width / 10) * 3))), ((float)((Screen.height / 4) + ((Screen.height / 8) * 4))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), RuntimeServices.op_Addition("", score5));
+		if (score3 > 0) {
+			GUI.Label(new Rect(Screen.width / 3, (Screen.height / 4) + ((Screen.height / 8) * 2), Screen.width / 5, Screen.height / 8), "3.");
+			GUI.Label(new Rect((Screen.width / 3) + (Screen.width / 30), (Screen.height / 4) + ((Screen.height / 8) * 2), Screen.width / 5, Screen.height / 8), RuntimeServices.op_Addition("", textFieldString3));
+			GUI.Label(new Rect((Screen.width / 3) + ((Screen.width / 10) * 3), (Screen.height / 4) + ((Screen.height / 8) * 2), Screen.width / 5, Screen.height / 8), RuntimeServices.op_Addition("", score3));
 		}
 		else {
-			GUI.Label(new Rect(((float)((Screen.width / 3))), ((float)((Screen.height / 4) + ((Screen.height / 8) * 4))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "5.");
-			GUI.Label(new Rect(((float)((Screen.width / 3) + (Screen.width / 30))), ((float)((Screen.height / 4) + ((Screen.height / 8) * 4))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "---");
-			GUI.Label(new Rect(((float)((Screen.width / 3) + ((Screen.width / 10) * 3))), ((float)((Screen.height / 4) + ((Screen.height / 8) * 4))), ((float)((Screen.width / 5))), ((float)((Screen.height / 8)))), "---");
+			GUI.Label(new Rect(Screen.width / 3, (Screen.height / 4) + ((Screen.height / 8) * 2), Screen.width / 5, Screen.height / 8), "3.");
+			GUI.Label(new Rect((Screen.width / 3) + (Screen.width / 30), (Screen.height / 4) + ((Screen.height / 8) * 2), Screen.width / 5, Screen.height / 8), "---");
+			GUI.Label(new Rect((Screen.width / 3) + ((Screen.width / 10) * 3), (Screen.height / 4) + ((Screen.height / 8) * 2), Screen.width / 5, Screen.height / 8), "---");
+		}
+		if (score4 > 0) {
+			GUI.Label(new Rect(Screen.width / 3, (Screen.height / 4) + ((Screen.height / 8) * 3), Screen.width / 5, Screen.height / 8), "4.");
+			GUI.Label(new Rect((Screen.width / 3) + (Screen.width / 30), (Screen.height / 4) + ((Screen.height / 8) * 3), Screen.width / 5, Screen.height / 8), RuntimeServices.op_Addition("", textFieldString4));
+			GUI.Label(new Rect((Screen.width / 3) + ((Screen.width / 10) * 3), (Screen.height / 4) + ((Screen.height / 8) * 3), Screen.width / 5, Screen.height / 8), RuntimeServices.op_Addition("", score4));
+		}
+		else {
+			GUI.Label(new Rect(Screen.width / 3, (Screen.height / 4) + ((Screen.height / 8) * 3), Screen.width / 5, Screen.height / 8), "4.");
+			GUI.Label(new Rect((Screen.width / 3) + (Screen.width / 30), (Screen.height / 4) + ((Screen.height / 8) * 3), Screen.width / 5, Screen.height / 8), "---");
+			GUI.Label(new Rect((Screen.width / 3) + ((Screen.width / 10) * 3), (Screen.height / 4) + ((Screen.height / 8) * 3), Screen.width / 5, Screen.height / 8), "---");
+		}
+		if (score5 > 0) {
+			GUI.Label(new Rect(Screen.width / 3, (Screen.height / 4) + ((Screen.height / 8) * 4), Screen.width / 5, Screen.height / 8), "5.");
+			GUI.Label(new Rect((Screen.width / 3) + (Screen.width / 30), (Screen.height / 4) + ((Screen.height / 8) * 4), Screen.width / 5, Screen.height / 8), RuntimeServices.op_Addition("", textFieldString5));
+			GUI.Label(new Rect((Screen.width / 3) + ((Screen.width / 10) * 3), (Screen.height / 4) + ((Screen.height / 8) * 4), Screen.width / 5, Screen.height / 8), RuntimeServices.op_Addition("", score5));
+		}
+		else {
+			GUI.Label(new Rect(Screen.width / 3, (Screen.height / 4) + ((Screen.height / 8) * 4), Screen.width / 5, Screen.height / 8), "5.");
+			GUI.Label(new Rect((Screen.width / 3) + (Screen.width / 30), (Screen.height / 4) + ((Screen.height / 8) * 4), Screen.width / 5, Screen.height / 8), "---");
+			GUI.Label(new Rect((Screen.width / 3) + ((Screen.width / 10) * 3), (Screen.height / 4) + ((Screen.height / 8) * 4), Screen.width / 5, Screen.height / 8), "---");
 		}
 	}
 }
